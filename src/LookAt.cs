@@ -20,9 +20,8 @@ public class LookAt : MonoBehaviour
     void FindClosestEnemy()
     {
         float distanceToClosestEnemy = Mathf.Infinity;
-        float castRadius = detectRange;
 
-        Collider[] colliders = Physics.OverlapSphere(gameObject.transform.position, castRadius);
+        Collider[] colliders = Physics.OverlapSphere(gameObject.transform.position, detectRange);
 
         foreach (Collider collider in colliders)
         {
